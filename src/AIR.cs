@@ -23,9 +23,7 @@ namespace GaldaZo
             double dDegreeT = T - 273.15;
             if (p <= UpperBound[0] && p >= LowerBound[0] && dDegreeT <= UpperBound[1] && dDegreeT >= LowerBound[1])
             {
-                // The text gives the gas constant as 296.78 J/kgK, while the calculation uses R =
-                // 287.11.
-                BasicData = "空气平均分子量29，气体常数 296.78 J/kgK。通常状态下组成为：78.03%氮气，20.95%氧气及少量稀有气体。";
+                BasicData = "空气平均分子量29，气体常数 287.11 J/kgK。通常状态下组成为：78.03%氮气，20.95%氧气及少量稀有气体。";
                 return true;
             }
             BasicData = "所给出查询参数条件越界。可接受的参数范围是：\r\n";
@@ -107,8 +105,6 @@ namespace GaldaZo
                 zr = R * T * ro / p;
                 roq = ro * ro;
                 dc = 2 - zr * (ct * c[2] * roq * (1 - 2 * c[3] * ro) + (1 + c[2] * c[3] * roq) - c[0] * c[1] * roq / (R * T));
-                // Unlike the nitrogen model, the dc-corrected ratio is left in Value[12] as the
-                // final result.
                 Value[12] = dc * Value[10] / Value[11];
                 Value[7] = Value[10] * 1000 * Value[9] / (Value[6] * 1000000);
                 // Sound speed sqrt(k·p/rho) uses the corrected ratio.
@@ -121,6 +117,7 @@ namespace GaldaZo
                 // remain.
                 s = R * (alv - ro * c[2] * (1 - ro * c[3] / 2 + ct * (2 / c[2] + ro - 0 * c[3] * ro * ro)));
                 Value[4] = cvis + s + s0; Value[4] = Value[4] / 1000;
+                Value[12] = Value[10] / Value[11];
             }
         }
     }

@@ -39,7 +39,7 @@ namespace GaldaZo
             this.h300 = 214330;
             double a, b, c, d, m, n, q;
             // Collision-integral coefficients are shared with the ammonia model.
-            a = 2.6696 * Math.Pow(10, -7);
+            a = 2.6696 * Math.Pow(10, -6);
             b = 1.16145;
             c = -0.14874;
             d = 0.52487;

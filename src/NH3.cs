@@ -36,7 +36,7 @@ namespace GaldaZo
             this.s300 = 6332.4;
             this.h300 = 1530900;
             double a, b, c, d, m, n, q;
-            a = 2.6696 * Math.Pow(10, -7);
+            a = 2.6696 * Math.Pow(10, -6);
             b = 1.16145;
             c = -0.14874;
             d = 0.52487;
