@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
+using System.Configuration;
 
 namespace GaldaZo
 {
@@ -620,7 +621,7 @@ namespace GaldaZo
 		private void menuItemHelp_Click(object sender, System.EventArgs e)
 		{
 			// Process.Start on a URL hands it to the shell, which opens the default browser.
-			Process.Start("http://203.0.113.13/GaldaZo/Help.htm");
+			Process.Start(ConfigurationManager.AppSettings["HelpUrl"]);
 		}
 
 		private void menuItemCalc_Click(object sender, System.EventArgs e)
