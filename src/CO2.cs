@@ -75,7 +75,7 @@ namespace GaldaZo
                 Value[11] = (Cp0 - 1) * R / 1000;
                 Value[12] = Cp0 / (Cp0 - 1);
                 Value[8] = Math.Sqrt(Value[12] * R * T);
-                double miu = Cp0 - 2;
+                double miu = Cp0 - 2.5;
                 double sigama = 2 + 10.5 * Math.Pow(T / 304.2, 2);
                 // gama is constant for CO2, since it uses no temperature.
                 double gama = 0.616324227 + 1.31683 * Math.Pow(0.239, 2);
@@ -100,11 +100,11 @@ namespace GaldaZo
                 Value[4] = s300 + R * (Is - Math.Log(p / 101325));
                 Value[4] = Value[4] / 1000;
                 double tRatio = T_kiloK / T300_kiloK - 1;
-                double J0 = 2.381 - 1;
+                double J0 = 2.381;
                 double J1 = 8.832 / 2 * (T_kiloK + T300_kiloK);
                 double J2 = -6.737 / 3 * (T_kiloK * T_kiloK + T_kiloK * T300_kiloK + T300_kiloK * T300_kiloK);
                 double J3 = 2.063 / 4 * (T_kiloK * T_kiloK + T300_kiloK * T300_kiloK) * (T_kiloK + T300_kiloK);
-                // tRatio times the mean cv/R bracket gives the cv/R integral divided by 300 K.
+                // tRatio times the mean cp/R bracket gives the cp/R integral divided by 300 K.
                 double Ih = tRatio * (J0 + J1 + J2 + J3);
                 double absIh = Math.Abs(Ih);
                 if (absIh <= 0.00001) Ih = 0;

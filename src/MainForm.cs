@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using System.Configuration;
+using System.Globalization;
 
 namespace GaldaZo
 {
@@ -431,7 +432,7 @@ namespace GaldaZo
 		
 		/// <summary>
 		/// Accepts any number style (exponents, signs, thousands separators) under the invariant
-		/// culture. The values are later converted with double.Parse under the current culture.
+		/// culture. The values are later converted with double.Parse in the same style and culture.
 		/// </summary>
 		private static bool IsNumeric(object Expression) 
 		{
@@ -519,7 +520,7 @@ namespace GaldaZo
 					case 0:
 						if (this.comboBoxPara1.SelectedIndex == 0 && this.comboBoxPara2.SelectedIndex == 0)
 						{
-							myFluid = new AIR(double.Parse(this.textBoxParaVal1.Text),double.Parse(this.textBoxParaVal2.Text));
+							myFluid = new AIR(double.Parse(this.textBoxParaVal1.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo),double.Parse(this.textBoxParaVal2.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo));
 						}
 						else
 						{
@@ -529,7 +530,7 @@ namespace GaldaZo
 					case 1:
 						if (this.comboBoxPara1.SelectedIndex == 0 && this.comboBoxPara2.SelectedIndex == 0)
 						{
-							myFluid = new CO2(double.Parse(this.textBoxParaVal1.Text),double.Parse(this.textBoxParaVal2.Text));
+							myFluid = new CO2(double.Parse(this.textBoxParaVal1.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo),double.Parse(this.textBoxParaVal2.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo));
 						}
 						else
 						{
@@ -539,7 +540,7 @@ namespace GaldaZo
 					case 2:
 						if (this.comboBoxPara1.SelectedIndex == 0 && this.comboBoxPara2.SelectedIndex == 0)
 						{
-							myFluid = new NIT(double.Parse(this.textBoxParaVal1.Text),double.Parse(this.textBoxParaVal2.Text));
+							myFluid = new NIT(double.Parse(this.textBoxParaVal1.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo),double.Parse(this.textBoxParaVal2.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo));
 						}
 						else
 						{
@@ -549,7 +550,7 @@ namespace GaldaZo
 					case 3:
 						if (this.comboBoxPara1.SelectedIndex == 0 && this.comboBoxPara2.SelectedIndex == 0)
 						{
-							myFluid = new HELI(double.Parse(this.textBoxParaVal1.Text),double.Parse(this.textBoxParaVal2.Text));
+							myFluid = new HELI(double.Parse(this.textBoxParaVal1.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo),double.Parse(this.textBoxParaVal2.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo));
 						}
 						else
 						{
@@ -559,7 +560,7 @@ namespace GaldaZo
 					case 4:
 						if (this.comboBoxPara1.SelectedIndex == 0 && this.comboBoxPara2.SelectedIndex == 0)
 						{
-							myFluid = new NH3(double.Parse(this.textBoxParaVal1.Text),double.Parse(this.textBoxParaVal2.Text));
+							myFluid = new NH3(double.Parse(this.textBoxParaVal1.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo),double.Parse(this.textBoxParaVal2.Text,NumberStyles.Any,NumberFormatInfo.InvariantInfo));
 						}
 						else
 						{
@@ -616,6 +617,7 @@ namespace GaldaZo
 		{
 			About myAbout = new About();
 			myAbout.ShowDialog();
+			myAbout.Dispose();
 		}
 
 		private void menuItemHelp_Click(object sender, System.EventArgs e)

@@ -28,9 +28,7 @@ namespace GaldaZo
 
         public NH3(double p, double T)
         {
-            // Gas constant derived from the air value 288.045 scaled by a fixed ratio, about 478.2
-            // J/kgK.
-            this.R = 288.045 * 1.6603145;
+            this.R = 488.2;
             this.UpperBound = new double[2] { 1000000.0, 700};
             this.LowerBound = new double[2] { 0.000001, 0};
             this.s300 = 6332.4;
@@ -71,14 +69,14 @@ namespace GaldaZo
                 Value[11] = (Cp0 - 1) * R / 1000;
                 Value[12] = Cp0 / (Cp0 - 1);
                 Value[8] = Math.Sqrt(Value[12] * R * T);
-                double miu = Cp0 - 2;
+                double miu = Cp0 - 2.5;
                 double sigama = 2 + 10.5 * Math.Pow(T / 406, 2);
                 double gama = 0.9259259259259258;
                 double alpha = 0.215 + 0.28288 * miu - 1.061 * gama + 0.26665 * sigama;
                 double beta = 0.6366 + gama * sigama + 1.061 * miu * gama;
                 double z = 1 + miu * alpha / beta;
                 // Conductivity from viscosity with the factor z built from the internal heat
-                // capacity miu = cp/R - 2.
+                // capacity miu = cp/R - 2.5.
                 Value[6] = 3.75 * ETA_star * z * R;
                 Value[7] = ETA_star * Cp0 * R / Value[6];
                 double T300 = 300;
@@ -97,11 +95,11 @@ namespace GaldaZo
                 Value[4] = s300 + R * (Is - Math.Log(p / 101325));
                 Value[4] = Value[4] / 1000;
                 double tRatio = T_kiloK / T300_kiloK - 1;
-                double J0 = 3.285 - 1;
+                double J0 = 3.285;
                 double J1 = 2.866 / 2 * (T_kiloK + T300_kiloK);
                 double J2 = 2.053 / 3 * (T_kiloK * T_kiloK + T_kiloK * T300_kiloK + T300_kiloK * T300_kiloK);
                 double J3 = -1.425 / 4 * (T_kiloK * T_kiloK + T300_kiloK * T300_kiloK) * (T_kiloK + T300_kiloK);
-                // Ih is the integral of cv/R from 300 K divided by 300 K; multiplied by 300·R
+                // Ih is the integral of cp/R from 300 K divided by 300 K; multiplied by 300·R
                 // below it adds to h300.
                 double Ih = tRatio * (J0 + J1 + J2 + J3);
                 double absIh = Math.Abs(Ih);

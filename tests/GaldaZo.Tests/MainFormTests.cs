@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -52,18 +53,49 @@ namespace GaldaZo.Tests
 		}
 
 		[Theory]
-		[InlineData(0, 1.293, 17.2)]
-		[InlineData(1, 1.96, 13.7)]
-		[InlineData(2, 1.250, 16.6)]
-		[InlineData(3, 0.1785, 18.7)]
-		[InlineData(4, 0.77, 9.3)]
-		public void QueryShowsPropertiesAtNormalState(int fluid, double density, double viscosity)
+		[InlineData(0, 1.293, 17.2, 0.0244)]
+		[InlineData(1, 1.96, 13.7, 0.01465)]
+		[InlineData(2, 1.250, 16.6, 0.0240)]
+		[InlineData(3, 0.1785, 18.7, 0.143)]
+		[InlineData(4, 0.77, 9.3, 0.0220)]
+		public void QueryShowsPropertiesAtNormalState(int fluid, double density, double viscosity, double conductivity)
 		{
 			Query(fluid, "1.01325E5", "273.15");
 
 			Assert.Equal(13, Rows.Count);
 			Assert.InRange(Shown("密度"), density * 0.97, density * 1.03);
 			Assert.InRange(Shown("动力粘度"), viscosity * 0.9, viscosity * 1.1);
+			Assert.InRange(Shown("导热系数"), conductivity * 0.94, conductivity * 1.06);
+		}
+
+		[Theory]
+		[InlineData(1, 0.18891)]
+		[InlineData(4, 0.4882)]
+		public void QueryFollowsTheGasConstantAndCp(int fluid, double gasConstant)
+		{
+			Query(fluid, "1.01325E5", "300");
+			double enthalpy300 = Shown("焓(注)"), cp300 = Shown("定压比热");
+			Query(fluid, "1.01325E5", "400");
+
+			Assert.InRange(Shown("定压比热") - Shown("定容比热"), gasConstant - 0.0015, gasConstant + 0.0015);
+			Assert.InRange((Shown("焓(注)") - enthalpy300) / 100, (cp300 + Shown("定压比热")) / 2 * 0.98, (cp300 + Shown("定压比热")) / 2 * 1.02);
+		}
+
+		[Fact]
+		public void QueryReadsTheDefaultsUnderACommaDecimalCulture()
+		{
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Query(0, "1.01325E5", "273.15");
+
+				Assert.InRange(Shown("密度"), 1.25, 1.33);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
