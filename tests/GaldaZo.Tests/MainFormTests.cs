@@ -76,9 +76,10 @@ namespace GaldaZo.Tests
 			Query(fluid, "1.01325E5", "300");
 			double enthalpy300 = Shown("焓(注)"), cp300 = Shown("定压比热");
 			Query(fluid, "1.01325E5", "400");
+			double meanCp = (cp300 + Shown("定压比热")) / 2;
 
 			Assert.InRange(Shown("定压比热") - Shown("定容比热"), gasConstant - 0.0015, gasConstant + 0.0015);
-			Assert.InRange((Shown("焓(注)") - enthalpy300) / 100, (cp300 + Shown("定压比热")) / 2 * 0.98, (cp300 + Shown("定压比热")) / 2 * 1.02);
+			Assert.InRange((Shown("焓(注)") - enthalpy300) / 100, meanCp * 0.98, meanCp * 1.02);
 		}
 
 		[Fact]
