@@ -191,7 +191,7 @@ namespace GaldaZo
 			this.buttonUndo.Size = new System.Drawing.Size(62, 22);
 			this.buttonUndo.TabIndex = 4;
 			this.buttonUndo.Text = "撤销";
-			this.buttonUndo.Click += new System.EventHandler(this.button2_Click);
+			this.buttonUndo.Click += new System.EventHandler(this.buttonUndo_Click);
 			// 
 			// labelChooseFluid
 			// 
@@ -210,7 +210,7 @@ namespace GaldaZo
 			this.buttonQuery.Size = new System.Drawing.Size(62, 21);
 			this.buttonQuery.TabIndex = 2;
 			this.buttonQuery.Text = "查询";
-			this.buttonQuery.Click += new System.EventHandler(this.button1_Click);
+			this.buttonQuery.Click += new System.EventHandler(this.buttonQuery_Click);
 			// 
 			// groupBoxOutput
 			// 
@@ -314,13 +314,13 @@ namespace GaldaZo
 			// 
 			this.menuItemQuery.Index = 0;
 			this.menuItemQuery.Text = "查询(&Q)";
-			this.menuItemQuery.Click += new System.EventHandler(this.menuItem10_Click);
+			this.menuItemQuery.Click += new System.EventHandler(this.menuItemQuery_Click);
 			// 
 			// menuItemUndo
 			// 
 			this.menuItemUndo.Index = 1;
 			this.menuItemUndo.Text = "撤销(&Z)";
-			this.menuItemUndo.Click += new System.EventHandler(this.menuItem8_Click);
+			this.menuItemUndo.Click += new System.EventHandler(this.menuItemUndo_Click);
 			// 
 			// menuItem9
 			// 
@@ -331,7 +331,7 @@ namespace GaldaZo
 			// 
 			this.menuItemExit.Index = 3;
 			this.menuItemExit.Text = "退出(&X)";
-			this.menuItemExit.Click += new System.EventHandler(this.menuItem2_Click);
+			this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
 			// 
 			// menuAcc
 			// 
@@ -371,7 +371,7 @@ namespace GaldaZo
 			// 
 			this.menuItemAbout.Index = 1;
 			this.menuItemAbout.Text = "关于...";
-			this.menuItemAbout.Click += new System.EventHandler(this.menuItem5_Click);
+			this.menuItemAbout.Click += new System.EventHandler(this.menuItemAbout_Click);
 			// 
 			// label1
 			// 
@@ -393,7 +393,7 @@ namespace GaldaZo
 			this.Name = "MainForm";
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.Text = "GaldaZo 1.0 - 工质热物性查询器";
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.MainForm_Load);
 			this.groupBoxInput.ResumeLayout(false);
 			this.groupBoxOutput.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.dataGridResult)).EndInit();
@@ -583,37 +583,37 @@ namespace GaldaZo
 			}
 		}
 		
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void menuItemExit_Click(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void MainForm_Load(object sender, System.EventArgs e)
 		{
 			this.initUI();		
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void buttonUndo_Click(object sender, System.EventArgs e)
 		{
 			this.initUI();
 		}
 
-		private void menuItem8_Click(object sender, System.EventArgs e)
+		private void menuItemUndo_Click(object sender, System.EventArgs e)
 		{
 			this.initUI();
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void buttonQuery_Click(object sender, System.EventArgs e)
 		{
 			doQuery();
 		}
 
-		private void menuItem10_Click(object sender, System.EventArgs e)
+		private void menuItemQuery_Click(object sender, System.EventArgs e)
 		{
 			doQuery();		
 		}
 
-		private void menuItem5_Click(object sender, System.EventArgs e)
+		private void menuItemAbout_Click(object sender, System.EventArgs e)
 		{
 			About myAbout = new About();
 			myAbout.ShowDialog();
