@@ -12,7 +12,7 @@ namespace GaldaZo
 	public class MainForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem menuItem9;
+		private System.Windows.Forms.MenuItem menuItemSeparator;
 		private System.Windows.Forms.TextBox resultBox;
 		private System.Windows.Forms.MenuItem menuOperation;
 		private System.Windows.Forms.MenuItem menuItemQuery;
@@ -42,7 +42,7 @@ namespace GaldaZo
 		private System.Windows.Forms.MenuItem menuAcc;
 		private System.Windows.Forms.MenuItem menuItemCalc;
 		private System.Windows.Forms.MenuItem menuItemNotepad;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label labelNote;
 		private System.Windows.Forms.ComboBox fluidType;
 		
 		public MainForm()
@@ -77,7 +77,7 @@ namespace GaldaZo
 			this.menuOperation = new System.Windows.Forms.MenuItem();
 			this.menuItemQuery = new System.Windows.Forms.MenuItem();
 			this.menuItemUndo = new System.Windows.Forms.MenuItem();
-			this.menuItem9 = new System.Windows.Forms.MenuItem();
+			this.menuItemSeparator = new System.Windows.Forms.MenuItem();
 			this.menuItemExit = new System.Windows.Forms.MenuItem();
 			this.menuAcc = new System.Windows.Forms.MenuItem();
 			this.menuItemCalc = new System.Windows.Forms.MenuItem();
@@ -85,7 +85,7 @@ namespace GaldaZo
 			this.menuHelp = new System.Windows.Forms.MenuItem();
 			this.menuItemHelp = new System.Windows.Forms.MenuItem();
 			this.menuItemAbout = new System.Windows.Forms.MenuItem();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelNote = new System.Windows.Forms.Label();
 			this.groupBoxInput.SuspendLayout();
 			this.groupBoxOutput.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridResult)).BeginInit();
@@ -214,7 +214,7 @@ namespace GaldaZo
 			// 
 			// groupBoxOutput
 			// 
-			this.groupBoxOutput.Controls.Add(this.label1);
+			this.groupBoxOutput.Controls.Add(this.labelNote);
 			this.groupBoxOutput.Controls.Add(this.dataGridResult);
 			this.groupBoxOutput.Controls.Add(this.resultBox);
 			this.groupBoxOutput.Location = new System.Drawing.Point(8, 128);
@@ -306,7 +306,7 @@ namespace GaldaZo
 			this.menuOperation.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						  this.menuItemQuery,
 																						  this.menuItemUndo,
-																						  this.menuItem9,
+																						  this.menuItemSeparator,
 																						  this.menuItemExit});
 			this.menuOperation.Text = "操作(&O)";
 			// 
@@ -322,10 +322,10 @@ namespace GaldaZo
 			this.menuItemUndo.Text = "撤销(&Z)";
 			this.menuItemUndo.Click += new System.EventHandler(this.menuItemUndo_Click);
 			// 
-			// menuItem9
+			// menuItemSeparator
 			// 
-			this.menuItem9.Index = 2;
-			this.menuItem9.Text = "-";
+			this.menuItemSeparator.Index = 2;
+			this.menuItemSeparator.Text = "-";
 			// 
 			// menuItemExit
 			// 
@@ -373,13 +373,13 @@ namespace GaldaZo
 			this.menuItemAbout.Text = "关于...";
 			this.menuItemAbout.Click += new System.EventHandler(this.menuItemAbout_Click);
 			// 
-			// label1
+			// labelNote
 			// 
-			this.label1.Location = new System.Drawing.Point(16, 336);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(320, 16);
-			this.label1.TabIndex = 2;
-			this.label1.Text = "(注)：熵与焓的参考点均取绝对零度。";
+			this.labelNote.Location = new System.Drawing.Point(16, 336);
+			this.labelNote.Name = "labelNote";
+			this.labelNote.Size = new System.Drawing.Size(320, 16);
+			this.labelNote.TabIndex = 2;
+			this.labelNote.Text = "(注)：熵与焓的参考点均取绝对零度。";
 			// 
 			// MainForm
 			// 
