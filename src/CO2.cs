@@ -93,10 +93,9 @@ namespace GaldaZo
                 double I3 = -6.737 * (Math.Pow(T_kiloK, 2) - Math.Pow(T300_kiloK, 2)) / 2;
                 double I4 = 2.063 * (Math.Pow(T_kiloK, 3) - Math.Pow(T300_kiloK, 3)) / 3;
                 double Is = I1 + I2 + I3 + I4;
-                double absIs = Math.Abs(Is);
                 // Values within 1e-5 of zero are snapped to zero, so the reference state gives
                 // s300 exactly.
-                if (absIs <= 0.00001) Is = 0;
+                if (Math.Abs(Is) <= 0.00001) Is = 0;
                 Value[4] = s300 + R * (Is - Math.Log(p / 101325));
                 Value[4] = Value[4] / 1000;
                 double tRatio = T_kiloK / T300_kiloK - 1;
@@ -106,8 +105,7 @@ namespace GaldaZo
                 double J3 = 2.063 / 4 * (T_kiloK * T_kiloK + T300_kiloK * T300_kiloK) * (T_kiloK + T300_kiloK);
                 // tRatio times the mean cp/R bracket gives the cp/R integral divided by 300 K.
                 double Ih = tRatio * (J0 + J1 + J2 + J3);
-                double absIh = Math.Abs(Ih);
-                if (absIh <= 0.00001) Ih = 0;
+                if (Math.Abs(Ih) <= 0.00001) Ih = 0;
                 Value[5] = h300 + T300 * R * Ih;
                 Value[5] = Value[5] / 1000;
             }
